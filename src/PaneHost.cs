@@ -152,10 +152,11 @@ namespace Telbeno.Lmo.Hosting
         }
 
         /// <summary>
-        /// Reports that focus entered the hosted window whenever tabbing reaches it.
+        /// Moves keyboard focus into the hosted window whenever tabbing reaches it.
         /// </summary>
         bool System.Windows.Interop.IKeyboardInputSink.TabInto(TraversalRequest request)
         {
+            Helper.NativeMethods.SetFocus(this.Handle);
             return true;
         }
         #endregion  
