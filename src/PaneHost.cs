@@ -142,6 +142,16 @@ namespace Telbeno.Lmo.Hosting
                 (Int32)rcBoundingBox.Width, (Int32)rcBoundingBox.Height,
                 0x4014u);
         }
+
+        /// <summary>
+        /// Releases the wait handle along with the host.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _addinAvailableEvent.Dispose();
+            base.Dispose(disposing);
+        }
         #endregion
 
 
