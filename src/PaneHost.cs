@@ -43,7 +43,7 @@ namespace Telbeno.Lmo.Hosting
         }
         #endregion
 
-        #region Constrcutor
+        #region Constructor
         public PaneHost()
         {
             InitializeComponent();
@@ -85,7 +85,7 @@ namespace Telbeno.Lmo.Hosting
     }
 
     /// <summary>
-    /// This is HandleHost class, inherited from HwndHost.
+    /// This is HandlePaneHost class, inherited from HwndHost.
     /// This class takes care of placing window exposing handle in to HwndHost
     /// </summary>
     public sealed class HandlePaneHost : System.Windows.Interop.HwndHost, System.Windows.Interop.IKeyboardInputSink, ISponsor
